@@ -218,6 +218,9 @@ namespace GuessTheWord
         {
             LayoutManager.ClearLayout();
             SavePreferences();
+            // levelID is 1-based, so it indexes the level after the current one; the last level
+            // is followed by the first.
+            LayoutManager.DeployLevelLayout(levelList[currentLevel.levelID % levelList.Count], true, currentLevelType);
         }
         public static void UsePoints(LevelHelp help)
         {

@@ -120,9 +120,7 @@ namespace GuessTheWord
                 Console.WriteLine(load);
 
 
-                Java.Lang.Boolean i = new Java.Lang.Boolean(isShow);
-
-                JNIEnv.CallStaticVoidMethod(cls, load, new JValue(con), new JValue(i));
+                JNIEnv.CallStaticVoidMethod(cls, load, new JValue(con), new JValue(isShow));
                 Console.WriteLine("HEYZAP LOADED SUCCESSFULLY");
             }catch(System.Exception e)
             {

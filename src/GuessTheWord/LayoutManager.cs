@@ -457,6 +457,21 @@ namespace GuessTheWord
                         MessageBox(e.ToString());
                     }
                 };
+                Button skipLevelBtn = (Button)dialog.FindViewById(Resource.Id.skip_level);
+                skipLevelBtn.Click += delegate
+                {
+                    dialog.Dismiss();
+                    dialog.Dispose();
+                    dialog = null;
+                    try
+                    {
+                        GameManager.UsePoints(LevelHelp.skip_level);
+                    }
+                    catch (Exception e)
+                    {
+                        MessageBox(e.ToString());
+                    }
+                };
                 Button byUsePointsBtn = (Button)dialog.FindViewById(Resource.Id.byuse_points);
                 byUsePointsBtn.Click += delegate
                 {
