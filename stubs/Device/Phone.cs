@@ -117,17 +117,18 @@ namespace Device
                 yield break;
             yield return view;
             if (view is ViewGroup group)
-                foreach (View child in group.Children.ToList())
+                foreach (View child in group.Children)
                     foreach (View v in Visible(child))
                         yield return v;
         }
 
+        /// <summary>
+        /// Whether the view shows: it and every view above it visible, in the top dialog or the
+        /// activity.
+        /// </summary>
         static bool Shows(View view)
         {
-            for (View v = view; v != null; v = v.parent)
-                if (v.Visibility != ViewStates.Visible)
-                    return false;
-            return Roots().Any(root => Visible(root).Contains(view));
+            return Roots().SelectMany(Visible).Contains(view);
         }
 
         /// <summary>
