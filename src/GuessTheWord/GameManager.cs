@@ -163,7 +163,7 @@ namespace GuessTheWord
         /// <summary>
         /// "none" marks that nothing is stored and comes back as a one-item list holding "none".
         /// Otherwise the dot-separated names are split, and totalScore is set as a side effect to
-        /// 100 per entry, so "a.b.c" gives 300.
+        /// 100 per solved name, the "none" marker not counted, so "none.a.b" gives 200.
         /// </summary>
         private static List<string> GetValuesFromString(string val)
         {
@@ -176,7 +176,7 @@ namespace GuessTheWord
             else
             {
                 string[] strResult = val.Split('.');
-                totalScore = strResult.LongLength * 100;
+                totalScore = strResult.LongCount(str => !str.Equals("none")) * 100;
                 return strResult.ToList<string>();
             }
         }

@@ -94,9 +94,10 @@ namespace GuessTheWord.Tests
             using (DeviceRun run = new DeviceRun())
             {
                 run.Play(OpenStar.Concat(DeviceRun.Star).ToArray());
-                string[] screens = run.Play(OpenStar);
+                string[] screens = run.Play(OpenStar.Concat(new[] { "back", "back", "tap 142", "item 0", "item 0", "tap B", "tap R", "tap U", "tap S", "tap H" }).ToArray());
                 Assert.Contains("TextView itemText \"STAR\"", screens[2]);
                 Assert.Contains("\"POINTS : 10\"", screens[3]);
+                Assert.Contains("heyzap: submitScore 200 (200) to LEADERBOARD_LEVEL_ID", screens[13]);
             }
         }
 
