@@ -377,7 +377,8 @@ namespace GuessTheWord
             {
                 if (!imgnames[i].Equals("thumb"))
                 {
-                    images[j] = BitmapFactory.DecodeStream(assets.Open("Levels/" + lType.ToString() + "/package" + LayoutManager.packageIndex.ToString() + "/" + word + "/" + imgnames[i]));
+                    using (var stream = assets.Open("Levels/" + lType.ToString() + "/package" + LayoutManager.packageIndex.ToString() + "/" + word + "/" + imgnames[i]))
+                        images[j] = BitmapFactory.DecodeStream(stream);
                     j++;
                 }
             }
@@ -391,7 +392,8 @@ namespace GuessTheWord
             Bitmap[] images = new Bitmap[4];
             string[] imgnames = assets.List("Levels/" + lType + "/package" + LayoutManager.packageIndex.ToString() + "/" + word + "/thumb");
             for (int i = 0; i < imgnames.Length; i++)
-                images[i] = BitmapFactory.DecodeStream(assets.Open("Levels/" + lType + "/package" + LayoutManager.packageIndex.ToString() + "/" + word + "/thumb/" + imgnames[i]));
+                using (var stream = assets.Open("Levels/" + lType + "/package" + LayoutManager.packageIndex.ToString() + "/" + word + "/thumb/" + imgnames[i]))
+                    images[i] = BitmapFactory.DecodeStream(stream);
             return images;
         }
     }

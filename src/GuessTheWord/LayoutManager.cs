@@ -1137,9 +1137,8 @@ namespace GuessTheWord
             // get the same sequence.
             var rnd = new Random();
 
-            // Sorts on a random true/false key, so each letter lands in one of two groups and
-            // keeps its order within that group; this is why the caller shuffles twice.
-            return new string(val.OrderBy((s) => { return rnd.Next(2) % 2 == 0; }).ToArray()).ToCharArray();
+            // Sorts on a random number key, so every order of the letters can come out.
+            return new string(val.OrderBy((s) => { return rnd.Next(); }).ToArray()).ToCharArray();
         }
 
         public static void AnimateViewToAnotherView(Button v1, Button v2, int duration)
