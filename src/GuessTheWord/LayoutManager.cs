@@ -117,7 +117,7 @@ namespace GuessTheWord
                 // imgw is reset to its default each time the menu is built, since entering a level
                 // changes it.
                 imgw = 23;
-                menu.AddView(row, new TableRow.LayoutParams(LinearLayout.LayoutParams.FILL_PARENT, LinearLayout.LayoutParams.FILL_PARENT));
+                menu.AddView(row, new TableRow.LayoutParams(LinearLayout.LayoutParams.FillParent, LinearLayout.LayoutParams.FillParent));
                 int mlimit = 0;
                 // Both branches give two buttons per row, so five rows hold all ten entries of id
                 // and id2.
@@ -193,10 +193,10 @@ namespace GuessTheWord
             }
             // The content area takes the image, tile and slot heights together, less 5%, e.g. 46 +
             // 18 + 8 - 5 = 67% of screen height.
-            layout.AddView(menu, new LinearLayout.LayoutParams(LinearLayout.LayoutParams.FILL_PARENT, SetUIHeightInPercent(imgtable + guesWordTable + wordTable - 5)));
+            layout.AddView(menu, new LinearLayout.LayoutParams(LinearLayout.LayoutParams.FillParent, SetUIHeightInPercent(imgtable + guesWordTable + wordTable - 5)));
             RemoveLayoutExtraPaddingsAfterBackground(menu, Resource.Drawable.words_bg);
             advert.LoadAd(new AdRequest());
-            layout.AddView(advert, new LinearLayout.LayoutParams(LinearLayout.LayoutParams.FILL_PARENT, LinearLayout.LayoutParams.FILL_PARENT));            
+            layout.AddView(advert, new LinearLayout.LayoutParams(LinearLayout.LayoutParams.FillParent, LinearLayout.LayoutParams.FillParent));            
         }
         /*Menu Layout - End */
 
@@ -246,9 +246,9 @@ namespace GuessTheWord
                 // and that list must hold the same levels in the same order.
                 DeployLevelLayout(GameManager.levelList[e.Position],false, ltype);
             };
-            layout.AddView(gv, new LinearLayout.LayoutParams(LinearLayout.LayoutParams.FILL_PARENT, SetUIHeightInPercent(imgtable + guesWordTable + wordTable - 5)));
+            layout.AddView(gv, new LinearLayout.LayoutParams(LinearLayout.LayoutParams.FillParent, SetUIHeightInPercent(imgtable + guesWordTable + wordTable - 5)));
             advert.LoadAd(new AdRequest());
-            layout.AddView(advert, new LinearLayout.LayoutParams(LinearLayout.LayoutParams.FILL_PARENT, LinearLayout.LayoutParams.FILL_PARENT));
+            layout.AddView(advert, new LinearLayout.LayoutParams(LinearLayout.LayoutParams.FillParent, LinearLayout.LayoutParams.FillParent));
         }
         /*Show Level type list - End */
 
@@ -278,13 +278,13 @@ namespace GuessTheWord
 
                 // Three tables stack in this order: images, answer slots, then letter tiles; later
                 // code adds rows to each by field.
-                layout.AddView(imgTable, new TableLayout.LayoutParams(TableLayout.LayoutParams.FILL_PARENT, SetUIHeightInPercent(imgtable - 5)));
-                layout.AddView(wordlayout, new TableLayout.LayoutParams(TableLayout.LayoutParams.FILL_PARENT, SetUIHeightInPercent(wordTable)));
-                layout.AddView(wordButtonLayout, new TableLayout.LayoutParams(TableLayout.LayoutParams.FILL_PARENT, SetUIHeightInPercent(guesWordTable)));
+                layout.AddView(imgTable, new TableLayout.LayoutParams(TableLayout.LayoutParams.FillParent, SetUIHeightInPercent(imgtable - 5)));
+                layout.AddView(wordlayout, new TableLayout.LayoutParams(TableLayout.LayoutParams.FillParent, SetUIHeightInPercent(wordTable)));
+                layout.AddView(wordButtonLayout, new TableLayout.LayoutParams(TableLayout.LayoutParams.FillParent, SetUIHeightInPercent(guesWordTable)));
             }
 
             advert.LoadAd(new AdRequest());
-            layout.AddView(advert, new LinearLayout.LayoutParams(LinearLayout.LayoutParams.FILL_PARENT, LinearLayout.LayoutParams.FILL_PARENT));
+            layout.AddView(advert, new LinearLayout.LayoutParams(LinearLayout.LayoutParams.FillParent, LinearLayout.LayoutParams.FillParent));
         }
         /*Initiate Level Layout - End */
 
@@ -637,7 +637,7 @@ namespace GuessTheWord
             for (int i = 0; i < rows; i++)
             {
                 TableRow tr = new TableRow(activityLayout);
-                imgTable.AddView(tr, new TableRow.LayoutParams(LinearLayout.LayoutParams.FILL_PARENT, LinearLayout.LayoutParams.FILL_PARENT));
+                imgTable.AddView(tr, new TableRow.LayoutParams(LinearLayout.LayoutParams.FillParent, LinearLayout.LayoutParams.FillParent));
 
                 int imgW = SetUIWidthInPercent(imgw);
                 int imgH = SetUIHeightInPercent(img);
@@ -887,7 +887,7 @@ namespace GuessTheWord
                 row.SetClipToPadding(false);
 
                 row.SetGravity(GravityFlags.Center);
-                wordButtonLayout.AddView(row, new TableRow.LayoutParams(LinearLayout.LayoutParams.FILL_PARENT, sqr));
+                wordButtonLayout.AddView(row, new TableRow.LayoutParams(LinearLayout.LayoutParams.FillParent, sqr));
 
                 for (int i = 0; i < halfsize; i++)
                 {
@@ -1251,7 +1251,7 @@ namespace GuessTheWord
 
                 int sqr = SetUIWidthInPercent(word);
                 row.SetGravity(GravityFlags.Center);
-                wordlayout.AddView(row, new TableRow.LayoutParams(LinearLayout.LayoutParams.FILL_PARENT, sqr));
+                wordlayout.AddView(row, new TableRow.LayoutParams(LinearLayout.LayoutParams.FillParent, sqr));
 
                 for (int j = 0; j < vals[i].Length; j++)
                 {

@@ -169,7 +169,6 @@ namespace Android.Views
         public class LayoutParams : Java.Lang.Object
         {
             public const int FillParent = -1;
-            public const int FILL_PARENT = -1;
             public const int WrapContent = -2;
 
             public LayoutParams(int width, int height)
