@@ -365,7 +365,7 @@ namespace GuessTheWord
         /// Loads every entry in the word's folder except the "thumb" subfolder into a four-slot
         /// array. Unused slots stay null.
         /// </summary>
-        public static Bitmap[] GetImagesNameFromFolder(string word, LevelType lType)
+        public static Bitmap[] GetImagesFromFolder(string word, LevelType lType)
         {
             Bitmap[] images = new Bitmap[4];
             string[] imgnames = assets.List("Levels/" + lType + "/package" + LayoutManager.packageIndex.ToString() + "/" + word);

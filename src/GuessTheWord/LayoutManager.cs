@@ -37,7 +37,7 @@ namespace GuessTheWord
 
         public static View[] tempImages;
         public static int[] SavedImageStates;
-        public static bool isTest = true;
+        public static bool isZoomedOut = true;
 
         public static Typeface font;
 
@@ -384,7 +384,7 @@ namespace GuessTheWord
             GameManager.UpdateStatus();            
             // Images are built before slots and slots before tiles: the tile handlers look up
             // slots by id and read Alphabets, so both must exist first.
-            CreateImageButton(GameManager.GetImagesNameFromFolder(level.word, lvlType), lvlType);
+            CreateImageButton(GameManager.GetImagesFromFolder(level.word, lvlType), lvlType);
             GenerateEmptyButtons(val, lvlType);
             GenerateButtonsArray(val, lvlType);
         }
@@ -664,12 +664,12 @@ namespace GuessTheWord
 
                     // Only Orignal images are enabled, so only they zoom. The first tap moves the
                     // tapped image to double size and the next tap on any image reverses it, with
-                    // isTest choosing between the two.
+                    // isZoomedOut choosing between the two.
                     b.Click += delegate
                     {
-                        if (isTest)
+                        if (isZoomedOut)
                         {
-                            isTest = false;
+                            isZoomedOut = false;
                             switch (b.Id)
                             {
                                 case 150://image 1
@@ -677,7 +677,7 @@ namespace GuessTheWord
                                     // enlarged image on the 2x2 grid each image is moved back by
                                     // its own offset: image 2 by one width, image 3 by one height,
                                     // image 4 by both.
-                                    replace(b, 0, 0, 0, 0, 1, 2, 1, 2);
+                                    AnimateZoom(b, 0, 0, 0, 0, 1, 2, 1, 2);
                                     imageNumber = 0;
                                     SavedImageStates[0] = 0;
                                     SavedImageStates[1] = 0;
@@ -689,7 +689,7 @@ namespace GuessTheWord
                                     tr.BringChildToFront(tempImages[imageNumber]);
                                     break;
                                 case 151://image 2
-                                    replace(b, 0, -imgW, 0, 0, 1, 2, 1, 2);
+                                    AnimateZoom(b, 0, -imgW, 0, 0, 1, 2, 1, 2);
                                     imageNumber = 1;
                                     // The translate end points are stored as the start of the
                                     // reverse animation so the zoom-out begins exactly where the
@@ -702,7 +702,7 @@ namespace GuessTheWord
                                     tr.BringChildToFront(tempImages[imageNumber]);
                                     break;
                                 case 152://image 3
-                                    replace(b, 0, 0, 0, -imgH, 1, 2, 1, 2);
+                                    AnimateZoom(b, 0, 0, 0, -imgH, 1, 2, 1, 2);
                                     imageNumber = 2;
                                     SavedImageStates[0] = 0;
                                     SavedImageStates[1] = 0;
@@ -712,7 +712,7 @@ namespace GuessTheWord
                                     tr.BringChildToFront(tempImages[imageNumber]);
                                     break;
                                 case 153://image 4
-                                    replace(b, 0, -imgW, 0, -imgH, 1, 2, 1, 2);
+                                    AnimateZoom(b, 0, -imgW, 0, -imgH, 1, 2, 1, 2);
                                     imageNumber = 3;
                                     SavedImageStates[0] = -imgW;
                                     SavedImageStates[1] = 0;
@@ -725,10 +725,10 @@ namespace GuessTheWord
                         }
                         else
                         {
-                            isTest = true;
+                            isZoomedOut = true;
                             // Scales 2 back to 1 and moves from the saved offset back to 0,
                             // undoing the zoom of whichever image was enlarged.
-                            replace(tempImages[imageNumber], SavedImageStates[0], SavedImageStates[1], SavedImageStates[2], SavedImageStates[3], 2, 1, 2, 1);
+                            AnimateZoom(tempImages[imageNumber], SavedImageStates[0], SavedImageStates[1], SavedImageStates[2], SavedImageStates[3], 2, 1, 2, 1);
                             tempImages[imageNumber].Invalidate();
                         }
                     };
@@ -737,7 +737,7 @@ namespace GuessTheWord
             }
         }
        
-        public static void replace(View v, int xFrom, int xTo, int yFrom, int yTo, float xSFrom, float xScale, float ySFrom, float yScale)
+        public static void AnimateZoom(View v, int xFrom, int xTo, int yFrom, int yTo, float xSFrom, float xScale, float ySFrom, float yScale)
         {
             AnimationSet animationSet = new AnimationSet(false);
             // FillAfter keeps the view at the animation's end state, so an enlarged image stays
@@ -1004,10 +1004,9 @@ namespace GuessTheWord
         }
 
         /// <summary>
-        /// Returns false when the id is held by a slot and true when it is not, the reverse of what
-        /// the name suggests.
+        /// Returns false when the id is held by a slot and true when it is not.
         /// </summary>
-        public static bool IsButtonIdUsed(int id){
+        public static bool IsButtonIdFree(int id){
             for (int i = 0; i < Alphabets.Length; i++)
             {
                 if (Alphabets[i].alphabetBtnId == id)
