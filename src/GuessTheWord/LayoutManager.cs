@@ -583,32 +583,24 @@ namespace GuessTheWord
 
         public static int SetUIHeightInPercent(int percent)
         {
-            DisplayMetrics m = activityLayout.Resources.DisplayMetrics;
-
-            var obj = Android.App.Application.Context;
-            var windowManager = (IWindowManager)obj.GetSystemService("window").JavaCast<IWindowManager>();
+            var windowManager = Android.App.Application.Context.GetSystemService("window").JavaCast<IWindowManager>();
             var display = windowManager.DefaultDisplay;
 
             // Percent of the full display height, e.g. 10 on an 800-pixel-high screen gives 80
             // pixels; the result is truncated toward zero.
             double d = percent / 100.0;
-            int w = display.Height;
-            return (int)(w * d);
+            return (int)(display.Height * d);
         }
 
         public static int SetUIWidthInPercent(int percent)
         {
-            DisplayMetrics m = activityLayout.Resources.DisplayMetrics;
-
-            var obj = Android.App.Application.Context;
-            var windowManager = (IWindowManager)obj.GetSystemService("window").JavaCast<IWindowManager>();
+            var windowManager = Android.App.Application.Context.GetSystemService("window").JavaCast<IWindowManager>();
             var display = windowManager.DefaultDisplay;
 
             // Percent of the full display width, e.g. 45 on a 480-pixel-wide screen gives 216
             // pixels.
             double d = percent / 100.0;
-            int w = display.Width;
-            return (int)(w * d);
+            return (int)(display.Width * d);
         }
 
         static void CreateImageButton(Bitmap[] imgBit, LevelType lType)
@@ -1137,7 +1129,7 @@ namespace GuessTheWord
             var rnd = new Random();
 
             // Sorts on a random number key, so every order of the letters can come out.
-            return new string(val.OrderBy((s) => { return rnd.Next(); }).ToArray()).ToCharArray();
+            return val.OrderBy((s) => { return rnd.Next(); }).ToArray();
         }
 
         public static void AnimateViewToAnotherView(Button v1, Button v2, int duration)

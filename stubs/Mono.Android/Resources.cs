@@ -13,8 +13,6 @@ namespace Android.Content.Res
 {
     public class Resources : Java.Lang.Object
     {
-        public DisplayMetrics DisplayMetrics { get; } = new DisplayMetrics();
-
         /// <summary>
         /// The drawable Resources/drawable/name.png; throws NotFoundException where there is none.
         /// </summary>
@@ -172,10 +170,6 @@ namespace Android.Graphics.Drawables
 
 namespace Android.Util
 {
-    public class DisplayMetrics : Java.Lang.Object
-    {
-    }
-
     public enum ComplexUnitType
     {
         Px = 0
